@@ -27,6 +27,19 @@ public partial class PauseCallback : global::System.IDisposable {
   ~PauseCallback() {
     Dispose();
   }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          FXCRTModulePINVOKE.delete_PauseCallback(swigCPtr);
+        }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
   /** 
  * Called when there need a pause to determine whether to pause.
  *

@@ -29,6 +29,19 @@ public partial class ConvertCallback : global::System.IDisposable {
     Dispose();
   }
 
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          PDF2OfficeModulePINVOKE.delete_ConvertCallback(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+
   public virtual bool NeedToPause() {
     return PDF2OfficeModulePINVOKE.ConvertCallback_NeedToPause(swigCPtr);
   }

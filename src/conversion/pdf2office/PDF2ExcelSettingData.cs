@@ -20,6 +20,19 @@ public partial class PDF2ExcelSettingData : global::System.IDisposable {
     Dispose();
   }
 
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          PDF2OfficeModulePINVOKE.delete_PDF2ExcelSettingData(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+    }
+  }
+
   /// <summary>
   /// Owns the new native settings object.
   /// </summary>
