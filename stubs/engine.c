@@ -99,6 +99,8 @@ void ConvertCallback_ProgressNotify(ConvertCallback *c, int converted_count, int
 typedef struct { char *decimal_symbol, *thousands_separator; } PDF2ExcelSettingData;
 typedef struct { PDF2ExcelSettingData excel_setting_data; } PDF2OfficeSettingData;
 
+static PDF2ExcelSettingData default_excel_setting_data = { ".", "," };
+
 static void set_string(char **field, const char *value) {
   char *old = *field;
   *field = strdup(value ? value : "");
@@ -113,7 +115,9 @@ void *new_PDF2ExcelSettingData__SWIG_1(const char *decimal_symbol, const char *t
   PDF2ExcelSettingData_Set(s, decimal_symbol, thousands_separator);
   return s;
 }
-void *new_PDF2ExcelSettingData__SWIG_0(void) { return new_PDF2ExcelSettingData__SWIG_1(".", ","); }
+void *new_PDF2ExcelSettingData__SWIG_0(void) {
+  return new_PDF2ExcelSettingData__SWIG_1(default_excel_setting_data.decimal_symbol, default_excel_setting_data.thousands_separator);
+}
 static void clear_excel_setting_data(PDF2ExcelSettingData *s) {
   free(s->decimal_symbol);
   free(s->thousands_separator);
@@ -126,7 +130,8 @@ char *PDF2ExcelSettingData_thousands_separator_get(PDF2ExcelSettingData *s) { re
 
 void *new_PDF2OfficeSettingData(void) {
   PDF2OfficeSettingData *s = calloc(1, sizeof *s);
-  PDF2ExcelSettingData_Set(&s->excel_setting_data, ".", ",");
+  PDF2ExcelSettingData_Set(&s->excel_setting_data, default_excel_setting_data.decimal_symbol,
+                           default_excel_setting_data.thousands_separator);
   return s;
 }
 void delete_PDF2OfficeSettingData(PDF2OfficeSettingData *s) { clear_excel_setting_data(&s->excel_setting_data); free(s); }
@@ -275,8 +280,7 @@ static void *start(int kind, char *data, int64_t size, const char *path, StreamC
     return fail(e_ErrFile, "The destination can't be written.");
   }
   Progressive *p = calloc(1, sizeof *p);
-  PDF2ExcelSettingData defaults = { ".", "," };
-  PDF2ExcelSettingData *excel = setting_data ? &setting_data->excel_setting_data : &defaults;
+  PDF2ExcelSettingData *excel = setting_data ? &setting_data->excel_setting_data : &default_excel_setting_data;
   p->kind = kind;
   p->decimal_symbol = strdup(excel->decimal_symbol);
   p->thousands_separator = strdup(excel->thousands_separator);
