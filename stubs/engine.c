@@ -153,7 +153,8 @@ static void *fail(int code, const char *message) {
 
 typedef struct {
   int kind, state, converted_count, total_count, line_count;
-  char **lines, *decimal_symbol, *thousands_separator;
+  char **lines;
+  PDF2ExcelSettingData excel_setting_data;
   FILE *file;
   StreamCallback *stream;
   int64_t written;
@@ -163,8 +164,7 @@ typedef struct {
 void delete_Progressive(Progressive *p) {
   for (int i = 0; i < p->line_count; i++) free(p->lines[i]);
   free(p->lines);
-  free(p->decimal_symbol);
-  free(p->thousands_separator);
+  clear_excel_setting_data(&p->excel_setting_data);
   if (p->file) fclose(p->file);
   free(p);
 }
@@ -210,19 +210,19 @@ static size_t digits(const char *s) {
 }
 
 /* Writes line to out as a plain number when it is one written with the setting's symbols. */
-static int plain_number(const char *line, const char *decimal_symbol, const char *thousands_separator, char *out) {
-  size_t dl = strlen(decimal_symbol), tl = strlen(thousands_separator), k = digits(line + (*line == '-'));
+static int plain_number(const char *line, const PDF2ExcelSettingData *s, char *out) {
+  size_t dl = strlen(s->decimal_symbol), tl = strlen(s->thousands_separator), k = digits(line + (*line == '-'));
   if (k == 0) return 0;
   if (*line == '-') *out++ = *line++;
   memcpy(out, line, k);
   out += k;
   line += k;
-  while (tl && k <= 3 && strncmp(line, thousands_separator, tl) == 0 && digits(line + tl) == 3) {
+  while (tl && k <= 3 && strncmp(line, s->thousands_separator, tl) == 0 && digits(line + tl) == 3) {
     memcpy(out, line + tl, 3);
     out += 3;
     line += tl + 3;
   }
-  if (dl && strncmp(line, decimal_symbol, dl) == 0 && (k = digits(line + dl)) > 0) {
+  if (dl && strncmp(line, s->decimal_symbol, dl) == 0 && (k = digits(line + dl)) > 0) {
     *out++ = '.';
     memcpy(out, line + dl, k);
     out += k;
@@ -236,7 +236,7 @@ static int write_result(Progressive *p) {
   int ok = 1;
   for (int i = 0; ok && i < p->line_count; i++) {
     char *text = malloc(strlen(p->lines[i]) + 2);
-    if (p->kind != EXCEL || !plain_number(p->lines[i], p->decimal_symbol, p->thousands_separator, text))
+    if (p->kind != EXCEL || !plain_number(p->lines[i], &p->excel_setting_data, text))
       strcpy(text, p->lines[i]);
     strcat(text, "\n");
     size_t len = strlen(text);
@@ -282,8 +282,7 @@ static void *start(int kind, char *data, int64_t size, const char *path, StreamC
   Progressive *p = calloc(1, sizeof *p);
   PDF2ExcelSettingData *excel = setting_data ? &setting_data->excel_setting_data : &default_excel_setting_data;
   p->kind = kind;
-  p->decimal_symbol = strdup(excel->decimal_symbol);
-  p->thousands_separator = strdup(excel->thousands_separator);
+  PDF2ExcelSettingData_Set(&p->excel_setting_data, excel->decimal_symbol, excel->thousands_separator);
   p->file = file;
   p->stream = stream;
   p->callback = callback;
