@@ -30,7 +30,6 @@ typedef struct {
   uint32_t (*read)(void *, uint32_t);
   int (*write_at)(const void *, int64_t, uint32_t);
   int (*flush)(void);
-  int references;
 } StreamCallback;
 
 void *new_StreamCallback(void) { return calloc(1, sizeof(StreamCallback)); }
@@ -42,15 +41,8 @@ void StreamCallback_director_connect(StreamCallback *s, void *(*retain)(void), v
   s->retain = retain; s->release = release; s->get_size = get_size; s->is_eof = is_eof;
   s->get_position = get_position; s->read_at = read_at; s->read = read; s->write_at = write_at; s->flush = flush;
 }
-void *StreamCallback_Retain(StreamCallback *s) {
-  if (s->retain) return s->retain();
-  s->references++;
-  return s;
-}
-void StreamCallback_Release(StreamCallback *s) {
-  if (s->release) s->release();
-  else s->references--;
-}
+void *StreamCallback_Retain(StreamCallback *s) { return s->retain ? s->retain() : s; }
+void StreamCallback_Release(StreamCallback *s) { if (s->release) s->release(); }
 int64_t StreamCallback_GetSize(StreamCallback *s) { return s->get_size ? s->get_size() : 0; }
 int StreamCallback_IsEOF(StreamCallback *s) { return s->is_eof ? s->is_eof() : 0; }
 int64_t StreamCallback_GetPosition(StreamCallback *s) { return s->get_position ? s->get_position() : 0; }
